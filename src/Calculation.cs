@@ -58,7 +58,7 @@ namespace VM_to_TerraPhoto
             int day = int.Parse(subs[2]);
             DateTime cd = new DateTime(year, month, day);
             int gpsDays = Convert.ToInt32(cd.DayOfWeek);                     // gpsDays: Sunday (0), Monday(1), .... Saturday(6)
-            double gpsTime = (gpsDays - 1) * 24 * 60 * 60 + mySep.StrToDouble(subs1[0]) * 3600 + mySep.StrToDouble(subs1[1]) * 60 + mySep.StrToDouble(subs1[2]);
+            double gpsTime = gpsDays * 24 * 60 * 60 + mySep.StrToDouble(subs1[0]) * 3600 + mySep.StrToDouble(subs1[1]) * 60 + mySep.StrToDouble(subs1[2]);
 
             result.Name = input.Name;
             result.Camera = input.Camera;

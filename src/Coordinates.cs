@@ -100,7 +100,7 @@ namespace VM_to_TerraPhoto
                 CoordSys[1] = "South";
             }
 
-            CentralMer = Convert.ToInt32(Math.Truncate(CentralMeridian(Longitude) * 180 / Math.PI));
+            CentralMer = Convert.ToInt32(Math.Round(CentralMeridian(Longitude) * 180 / Math.PI));
             CoordSys[0] = Convert.ToString(((((int)CentralMer) + 3 )/ 6) + 30);
 
             return CoordSys;

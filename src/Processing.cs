@@ -17,9 +17,9 @@ namespace VM_to_TerraPhoto
                 return;
             }
 
-            string img0File = reportFile.Remove(reportFile.LastIndexOf('\\') + 1) + "camera0.cal";
-            string img1File = reportFile.Remove(reportFile.LastIndexOf('\\') + 1) + "camera1.cal";
-            string imlFile = reportFile.Remove(reportFile.LastIndexOf('\\') + 1) + "images.iml";
+            string img0File = reportFile.Remove(reportFile.LastIndexOf(Path.DirectorySeparatorChar) + 1) + "camera0.cal";
+            string img1File = reportFile.Remove(reportFile.LastIndexOf(Path.DirectorySeparatorChar) + 1) + "camera1.cal";
+            string imlFile = reportFile.Remove(reportFile.LastIndexOf(Path.DirectorySeparatorChar) + 1) + "images.iml";
 
             FileInfo myImg0File = new FileInfo(img0File);
             FileInfo myImg1File = new FileInfo(img1File);
@@ -201,7 +201,7 @@ namespace VM_to_TerraPhoto
                                     wrongImages++;
                                 }
                             }
-                            myMessage.FinalMessage(correctImages, wrongImages, reportFile.Remove(reportFile.LastIndexOf('\\') + 1), cS);
+                            myMessage.FinalMessage(correctImages, wrongImages, reportFile.Remove(reportFile.LastIndexOf(Path.DirectorySeparatorChar) + 1), cS);
                         }
                     }
                 }

@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("VM_to_TerraPhoto.Tests")]
+
 namespace VM_to_TerraPhoto
 {
     static class Program

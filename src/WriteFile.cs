@@ -1,51 +1,70 @@
-using System.IO;
+using System;
 
 namespace VM_to_TerraPhoto
 {
+    /// <summary>
+    /// Writes the calibration file and the image list as plain text; each method opens, writes and
+    /// closes its own file.
+    /// </summary>
     class WriteFile
     {
-        public void CreateCamera(Camera odata, string pathFile)
+        public void CreateCamera(Camera camera, string path)
         {
-            using (StreamWriter writer = new StreamWriter(pathFile))
-            {
-                writer.NewLine = "\r\n";
-
-                //Create CAM file
-                writer.WriteLine();
-                writer.WriteLine(odata.Width + "	" + odata.Height);
-                writer.WriteLine(odata.Focus);
-                writer.WriteLine(odata.Dx + "	" + odata.Dy);
-                writer.WriteLine(odata.K1);
-                writer.WriteLine(odata.K2);
-                writer.WriteLine(odata.P1);
-                writer.WriteLine(odata.P2);
-            }
+            // Overwrites any existing file, so each call leaves exactly one calibration block.
+            System.IO.StreamWriter file = new System.IO.StreamWriter(path, false);
+            file.WriteLine("[TerraPhoto calibration]");
+            file.WriteLine("Version=20050513");
+            file.WriteLine("Description= VisionMap Camera");
+            file.WriteLine("TimeOffset= 0.0000");
+            file.WriteLine("Exposure = 0.00000");
+            file.WriteLine("LeverArm= 0.0000 0.0000 0.0000");
+            file.WriteLine("AntennaToCameraOffset= 0.0000 0.0000 0.0000");
+            file.WriteLine("AttitudeCorrections(HRP)= 0.0000 0.0000 0.0000");
+            file.WriteLine("ImageSize= " + camera.Width + " " + camera.Height);
+            file.WriteLine("Margin= 0");
+            file.WriteLine("Orientation= TOP");
+            file.WriteLine("Center= CAMERAXY");
+            // Commas become points so a value such as "12,5" is written as "12.5" whatever the
+            // source locale.
+            file.WriteLine("PrincipalPoint(XoYoZo)= " + camera.Dx.Replace(',','.') + " " + camera.Dy.Replace(',', '.') + " " + camera.Focus.Replace(',', '.'));
+            file.WriteLine("LensModel=Function");
+            file.WriteLine("LensA3=" + camera.K1.Replace(',', '.'));
+            file.WriteLine("LensA5=" + camera.K2.Replace(',', '.'));
+            file.WriteLine("LensA7=0.000000E+000");
+            file.WriteLine("LensP1=0.000000E+000");
+            file.WriteLine("LensP2=0.000000E+000");
+            file.Close();
         }
-        public void CreateIml(Image image, string imageExtension, string pathFile)
-        {
-            using (StreamWriter writer = new StreamWriter(pathFile, true))
-            {
-                writer.NewLine = "\r\n";
 
-                writer.WriteLine(image.Name + "." + imageExtension + "      " + image.Camera + "      " + image.gpsTime + "           " + image.Xecef + "      " + image.Yecef + "      " + image.Zecef + "        0       0       0        " +
-                                    image.Omega + "        " + image.Phi + "        " + image.Kappa + "        1       0       0       0       1       0       0       0       1                    0");
-            }
+        /// <summary>
+        /// Appends one image record; call CreateImlHeader on the same path first, or the list has
+        /// no header.
+        /// </summary>
+        public void CreateIml(Image imageData, string imageExtention, string path)
+        {
+            // Append mode keeps earlier records, so a run writes each image once after the header.
+            System.IO.StreamWriter file = new System.IO.StreamWriter(path, true);
+
+            file.WriteLine("Image=" + imageData.Name + "." + imageExtention);
+            file.WriteLine("Time=" + imageData.gpsTime.Replace(',', '.'));
+            file.WriteLine("Xyz=" + imageData.Xecef.Replace(',', '.') + " " + imageData.Yecef.Replace(',', '.') + " " + imageData.Zecef.Replace(',', '.'));
+            file.WriteLine("Hrp=" + imageData.Omega.Replace(',', '.') + " " + imageData.Kappa.Replace(',', '.') + " " + imageData.Phi.Replace(',', '.'));
+            file.WriteLine("Camera=" + imageData.Camera.Replace(',','.'));
+            file.WriteLine("Quality=1");
+            file.WriteLine("Color=C0;0;0;0;0;0");
+            file.WriteLine("AccuracyXyz=0.100");
+            file.Close();
+
         }
 
-        public void CreateImlHeader (string pathFile)
+        /// <summary>
+        /// Starts a fresh image list by overwriting the path with only the header line.
+        /// </summary>
+        public void CreateImlHeader(string path)
         {
-            using (StreamWriter writer = new StreamWriter(pathFile))
-            {
-                writer.NewLine = "\r\n";
-
-
-                //Create IML file
-                writer.WriteLine("image_with_affine_gpsW1_gpsInS_hpr2R_cam2img");
-                writer.WriteLine("1                   1000000.00              6              12               8 XYZWPQ                    ENZ4326OPK");
-                writer.WriteLine("00:00:00                   Jan    1 1980   13               0               0do  0.000000000   MISSING NAME");
-               
-                writer.WriteLine("Name                  ICF     GpsW       GpsInS            X            Y            Z        X std        Y std        Z std          Omega          Phi        Kappa    Omega std      Phi std    Kappa std   m00   m01   m02   m10   m11   m12   m20   m21   m22  #REs   RMSE");
-            }
+            System.IO.StreamWriter file = new System.IO.StreamWriter(path, false);
+            file.WriteLine("[TerraPhoto image list v5]");
+            file.Close();
         }
     }
 }
