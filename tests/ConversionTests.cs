@@ -36,17 +36,17 @@ namespace VM_to_TerraPhoto.Tests
 
         static string Row(string name, string camera, double[] xyz, string opk, string date, string time, string calibration)
         {
-            return string.Join("\t", name, camera, xyz[0].ToString("R", CultureInfo.InvariantCulture), xyz[1].ToString("R", CultureInfo.InvariantCulture),
-                xyz[2].ToString("R", CultureInfo.InvariantCulture), "0\t0\t0\t0\t0\t0", opk, "0\t0\t0\t0\t0\t0", date, time, calibration) + "\n";
+            return string.Join("\t", name, camera, Text(xyz[0]), Text(xyz[1]), Text(xyz[2]), "0\t0\t0\t0\t0\t0", opk, "0\t0\t0\t0\t0\t0", date, time, calibration) + "\n";
         }
 
         static Image ImageAt(double[] xyz, string date, string time)
         {
-            Image image = new Image { Name = "a", Camera = "0", Omega = "0", Phi = "0", Kappa = "0", Date = date, Time = time };
-            image.Xecef = xyz[0].ToString("R", CultureInfo.InvariantCulture);
-            image.Yecef = xyz[1].ToString("R", CultureInfo.InvariantCulture);
-            image.Zecef = xyz[2].ToString("R", CultureInfo.InvariantCulture);
-            return image;
+            return new Image { Name = "a", Camera = "0", Xecef = Text(xyz[0]), Yecef = Text(xyz[1]), Zecef = Text(xyz[2]), Omega = "0", Phi = "0", Kappa = "0", Date = date, Time = time };
+        }
+
+        static string Text(double value)
+        {
+            return value.ToString("R", CultureInfo.InvariantCulture);
         }
 
         static double Number(string text)
@@ -114,11 +114,12 @@ namespace VM_to_TerraPhoto.Tests
         [Test]
         public void Convert_NotADetailedReport_ShowsUnrecognizedFormat()
         {
-            Assert.IsEmpty(Convert("Session: 1\nPosition: GPS\nLocal Coordinate System: WGS84\nFrame ID\n" + Row("img001", "0", North32, "0\t0\t0", "2026-12-14", "10:00:00", "1\t1\t1\t0\t0\t0\t0\t0\t0")));
+            string row = Row("img001", "0", North32, "0\t0\t0", "2026-12-14", "10:00:00", "1\t1\t1\t0\t0\t0\t0\t0\t0");
+            Assert.IsEmpty(Convert("Session: 1\nPosition: GPS\nLocal Coordinate System: WGS84\nFrame ID\n" + row));
             Assert.IsNotNull(Shown<UnrecognizedFormat>());
             Shown<UnrecognizedFormat>().Dispose();
 
-            Assert.IsEmpty(Convert(Header + Row("img001", "0", North32, "0\t0\t0", "2026-12-14", "10:00:00", "1\t1\t1\t0\t0\t0\t0\t0\t0")));
+            Assert.IsEmpty(Convert(Header + row));
             Assert.IsNotNull(Shown<UnrecognizedFormat>());
         }
 
