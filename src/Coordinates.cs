@@ -53,7 +53,7 @@ namespace VM_to_TerraPhoto
             double xi1 = Os + (1 - Math.Pow(Math.Tan(llh[1]), 2) + eta) * Math.Pow(Os, 3) / 6;
             double xi2 = (5 - 18 * Math.Pow(Math.Tan(llh[1]), 2) + Math.Pow(Math.Tan(llh[1]), 4) + 72 * eta - 58 * Math.Pow(wgs84Es, 2)) * Math.Pow(Os, 5) / 120;
             double xi3 = Math.Pow(Os, 2) / 2;
-            double xi4 = (5 - Math.Pow(Math.Tan(llh[1]), 2) + 9 * eta - 4 * Math.Pow(eta, 2)) * Math.Pow(Os, 4) / 24;
+            double xi4 = (5 - Math.Pow(Math.Tan(llh[1]), 2) + 9 * eta + 4 * Math.Pow(eta, 2)) * Math.Pow(Os, 4) / 24;
             double xi5 = (61 - 58 * Math.Pow(Math.Tan(llh[1]), 2) + Math.Pow(Math.Tan(llh[1]), 4) + 600 * eta - 330 * Math.Pow(wgs84Es, 2)) * Math.Pow(Os, 6) / 720;
 
             utm[0] = k0 * N * (xi1 + xi2) + 500000;

@@ -20,9 +20,8 @@ namespace VM_to_TerraPhoto
             dialog.Filter = "*.txt|*.txt|All files|*.*";
             dialog.Title = "Select a Detailed Report File";
 
-            dialog.ShowDialog();
-
-            ReportFile.Text = dialog.FileName;
+            if (dialog.ShowDialog() == DialogResult.OK)
+                ReportFile.Text = dialog.FileName;
 
             dialog.Dispose();
         }

@@ -103,6 +103,7 @@ namespace VM_to_TerraPhoto
 
                             while (!readReport.EndOfStream)
                             {
+                                int imported = correctImages;
                                 try
                                 {
                                     String[] substrings = readReport.ReadLine().Split('	');
@@ -196,9 +197,15 @@ namespace VM_to_TerraPhoto
 
                                     }
                                 }
+                                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                                {
+                                    MessageBox.Show(ex.Message, "Alert");
+                                    return;
+                                }
                                 catch (Exception)
                                 {
-                                    wrongImages++;
+                                    if (correctImages == imported)
+                                        wrongImages++;
                                 }
                             }
                             myMessage.FinalMessage(correctImages, wrongImages, reportFile.Remove(reportFile.LastIndexOf(Path.DirectorySeparatorChar) + 1), cS);
