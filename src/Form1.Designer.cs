@@ -79,7 +79,7 @@ namespace VM_to_TerraPhoto
             this.Cancel.TabIndex = 14;
             this.Cancel.Text = "Cancel";
             this.Cancel.UseVisualStyleBackColor = true;
-            this.Cancel.Click += new System.EventHandler(this.button2_Click);
+            this.Cancel.Click += new System.EventHandler(this.Cancel_Click);
             // 
             // label2
             // 

@@ -10,7 +10,7 @@ namespace VM_to_TerraPhoto
             InitializeComponent();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void Cancel_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
