@@ -89,7 +89,6 @@ namespace VM_to_TerraPhoto
                         {
                             Image myImage;
                             Camera camera0 = new Camera(), camera1 = new Camera();
-                            Separator mySeparator = new Separator();
                             Calculation myTerraPhoto = new Calculation();
                             WriteFile myWrite = new WriteFile();
 
@@ -106,7 +105,7 @@ namespace VM_to_TerraPhoto
                                 int imported = correctImages;
                                 try
                                 {
-                                    String[] substrings = readReport.ReadLine().Split('	');
+                                    String[] substrings = readReport.ReadLine().Split('\t');
                                     for (int i = 0; i < substrings.Length; i++)
                                     {
                                         substrings[i] = substrings[i].Replace(" ", string.Empty);
@@ -142,9 +141,9 @@ namespace VM_to_TerraPhoto
 
                                             double[] xyz = new double[3], llh = new double[3];
 
-                                            xyz[0] = mySeparator.StrToDouble(substrings[2]);
-                                            xyz[1] = mySeparator.StrToDouble(substrings[3]);
-                                            xyz[2] = mySeparator.StrToDouble(substrings[4]);
+                                            xyz[0] = mySep.StrToDouble(substrings[2]);
+                                            xyz[1] = mySep.StrToDouble(substrings[3]);
+                                            xyz[2] = mySep.StrToDouble(substrings[4]);
 
                                             llh = myCoord.XyzToLlh(xyz);
 
