@@ -46,17 +46,13 @@ namespace VM_to_TerraPhoto
         {
             Coordinates myCoord = new Coordinates();
 
-            double[,] R = new double[3,3];
-            double[] HPR = new double[3];
-
-            double[] llh = new double[3];
-            llh = myCoord.XyzToLlh(xyz);
+            double[] llh = myCoord.XyzToLlh(xyz);
 
             double CentralM = myCoord.CentralMeridian(llh[0]);
             double convergence = MeridianConvergence(llh, CentralM);
 
-            R = OPKToMatrix(opk);
-            HPR = MatrixToHPR(R, convergence);
+            double[,] R = OPKToMatrix(opk);
+            double[] HPR = MatrixToHPR(R, convergence);
 
             return HPR;
         }

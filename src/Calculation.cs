@@ -30,9 +30,7 @@ namespace VM_to_TerraPhoto
             Angles myAng = new Angles();
 
             double[] ecef = new double[3];
-            double[] enz = new double[3];
             double[] opk = new double[3];
-            double[] hpr = new double[3];
             
             ecef[0] = mySep.StrToDouble(input.Xecef);
             ecef[1] = mySep.StrToDouble(input.Yecef);
@@ -42,14 +40,14 @@ namespace VM_to_TerraPhoto
             opk[1] = mySep.StrToDouble(input.Phi);
             opk[2] = mySep.StrToDouble(input.Kappa);
 
-            enz = myCoord.XyzToEnz(ecef);                                  // Make a coordinate transformation from ECEF to UTM
+            double[] enz = myCoord.XyzToEnz(ecef);                         // Make a coordinate transformation from ECEF to UTM
 
             if (hemisphere ==1 )                                               
                 {
                 enz[1] = enz[1] + 10000000;
                 }
 
-            hpr = myAng.OPKToHPR(opk, ecef);                               // Make a trasformation from OPK to HPR
+            double[] hpr = myAng.OPKToHPR(opk, ecef);                      // Make a trasformation from OPK to HPR
 
             string[] subs = input.Date.Split('-');                         // Calculate GPS time
             string[] subs1 = input.Time.Split(':');

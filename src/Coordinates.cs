@@ -79,11 +79,8 @@ namespace VM_to_TerraPhoto
         }
         public double[] XyzToEnz(double[] xyz)
         {
-            double[] llh = new double[3];
-            double[] utm = new double[3];
-
-            llh = XyzToLlh(xyz);
-            utm = LlhToUtm(llh);
+            double[] llh = XyzToLlh(xyz);
+            double[] utm = LlhToUtm(llh);
             return utm;
         }
         public string[] CoordSystem (double Longitude, double z)

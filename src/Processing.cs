@@ -139,13 +139,13 @@ namespace VM_to_TerraPhoto
                                         {
                                             Coordinates myCoord = new Coordinates();
 
-                                            double[] xyz = new double[3], llh = new double[3];
+                                            double[] xyz = new double[3];
 
                                             xyz[0] = mySep.StrToDouble(substrings[2]);
                                             xyz[1] = mySep.StrToDouble(substrings[3]);
                                             xyz[2] = mySep.StrToDouble(substrings[4]);
 
-                                            llh = myCoord.XyzToLlh(xyz);
+                                            double[] llh = myCoord.XyzToLlh(xyz);
 
                                             cS = myCoord.CoordSystem(llh[0], xyz[2]);                                            
                                             FirstRow = 1;
