@@ -86,7 +86,7 @@ namespace VM_to_TerraPhoto
         public string[] CoordSystem (double Longitude, double z)
         {
             string[] CoordSys = new string[2];
-            double CentralMer;
+            int CentralMer;
 
             if (z >= 0)
             {
@@ -98,7 +98,7 @@ namespace VM_to_TerraPhoto
             }
 
             CentralMer = Convert.ToInt32(Math.Round(CentralMeridian(Longitude) * 180 / Math.PI));
-            CoordSys[0] = Convert.ToString(((((int)CentralMer) + 3 )/ 6) + 30);
+            CoordSys[0] = Convert.ToString((CentralMer + 3) / 6 + 30);
 
             return CoordSys;
         }
